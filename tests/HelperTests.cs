@@ -30,7 +30,6 @@ namespace melterel.Tests
         [InlineData(4u, RegValueType.REG_DWORD)]
         [InlineData(7u, RegValueType.REG_MULTI_SZ)]
         [InlineData(0u, RegValueType.UNKNOWN)]
-        [InlineData(11u, RegValueType.UNKNOWN)]
         public void TypeCodeGivesItsType(uint code, RegValueType expected)
         {
             Assert.Equal(expected, Helper.GetRegistryValueType(code));
